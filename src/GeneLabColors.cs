@@ -20,6 +20,23 @@ public class GeneLabColors : MonoBehaviour {
 		renderers = GetComponentsInChildren<MeshRenderer>();
 		for(int i=0; i< ( gene.Length>100 ? 100 : gene.Length); i++ )
 		{
+			switch (gene[i]) {
+			case 'r':
+				renderers[i].material.SetColor("_Color", this.red);
+				red++;
+				break;
+			case 'g':
+				renderers[i].material.SetColor("_Color", this.green);
+				green++;
+				break;
+			case 'b':
+				renderers[i].material.SetColor("_Color", this.blue);
+				blue++;
+				break;
+			default:
+				renderers[i].material.SetColor("_Color", Color.yellow);
+				break;
+			}
 			if((i+1)%5==0 )
 			{
 				if(red>green && red>blue)
@@ -41,23 +58,6 @@ public class GeneLabColors : MonoBehaviour {
 				red=0;
 				green=0;
 				blue=0;
-			}
-			switch (gene[i]) {
-			case 'r':
-				renderers[i].material.SetColor("_Color", this.red);
-				red++;
-				break;
-			case 'g':
-				renderers[i].material.SetColor("_Color", this.green);
-				green++;
-				break;
-			case 'b':
-				renderers[i].material.SetColor("_Color", this.blue);
-				blue++;
-				break;
-			default:
-				renderers[i].material.SetColor("_Color", Color.yellow);
-				break;
 			}
 		}
 	}

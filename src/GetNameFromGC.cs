@@ -1,0 +1,22 @@
+/*
+ * The local player's name from the game service's sign-in; empty while nobody is signed in.
+ */
+using UnityEngine;
+
+public class GetNameFromGC : MonoBehaviour
+{
+    public static GetNameFromGC instace;
+    public string playerName = string.Empty;
+
+    private void Awake()
+    {
+        instace = this;
+        Social.localUser.Authenticate(success =>
+        {
+            if (success)
+            {
+                playerName = Social.localUser.userName;
+            }
+        });
+    }
+}

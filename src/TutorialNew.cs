@@ -1,0 +1,27 @@
+/*
+ * The tutorial level's panels. JumpToPathSelection fades out the tutorial panel on show and fades
+ * in the path-selection panel.
+ */
+using UnityEngine;
+
+public class TutorialNew : MonoBehaviour
+{
+    public static TutorialNew instance;
+    public TutorialFade[] tutorialPanels;
+    public TutorialFade pathSelectionPanel;
+
+    private void Awake()
+    {
+        instance = this;
+    }
+
+    public void JumpToPathSelection()
+    {
+        foreach (TutorialFade panel in tutorialPanels)
+        {
+            // FadeOut passes over the panels that are not on show.
+            panel.FadeOut();
+        }
+        pathSelectionPanel.FadeIn();
+    }
+}

@@ -1,0 +1,27 @@
+// Stand-in for the engine's audio: nothing is heard; a source counts as playing while its clip's
+// length runs.
+namespace UnityEngine
+{
+    public class AudioClip : Object
+    {
+        /// <summary>In seconds.</summary>
+        public float length = 1;
+    }
+
+    public class AudioSource : Behaviour
+    {
+        public AudioClip clip;
+        public float volume = 1;
+        float endsAt;
+
+        public bool isPlaying
+        {
+            get { return Time.realtimeSinceStartup < endsAt; }
+        }
+
+        public void Play()
+        {
+            endsAt = Time.realtimeSinceStartup + (clip ? clip.length : 0);
+        }
+    }
+}
