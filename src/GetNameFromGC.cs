@@ -11,9 +11,9 @@ public class GetNameFromGC : MonoBehaviour
     private void Awake()
     {
         instace = this;
-        Social.localUser.Authenticate(success =>
+        Social.localUser.Authenticate(delegate
         {
-            if (success)
+            if (Social.localUser.authenticated)
             {
                 playerName = Social.localUser.userName;
             }
