@@ -23,7 +23,7 @@ public class GUIScriptSlots : MonoBehaviour
             if (touch.phase == TouchPhase.Began && Physics.Raycast(Camera.mainCamera.ScreenPointToRay(touch.position), out hit))
             {
                 SlotHexButton slot = hit.collider.GetComponent<SlotHexButton>();
-                if (slot)
+                if (slot && !slot.namePopup.active)
                 {
                     foreach (SlotHexButton other in FindObjectsOfType(typeof(SlotHexButton)))
                     {

@@ -1,6 +1,7 @@
 /*
  * Kept across level loads: plays the background music. changeBGM fades the music out over fadeTime,
- * then plays clip number `clip` of clips at the music volume that Saver keeps.
+ * then plays clip number `clip` of clips. Outside that fade the music follows the volume that Saver
+ * keeps.
  */
 using System.Collections;
 using UnityEngine;
@@ -13,11 +14,20 @@ public class MADmusicPlayer : MonoBehaviour
 
     /// <summary>The index of the clip playing; -1 before the first.</summary>
     public int currentClip = -1;
+    private bool fading;
 
     private void Awake()
     {
         Instance = this;
         DontDestroyOnLoad(gameObject);
+    }
+
+    private void Update()
+    {
+        if (!fading)
+        {
+            GetComponent<AudioSource>().volume = Saver.instance.GetVolume();
+        }
     }
 
     public void changeBGM(int clip, float fadeTime)
@@ -29,12 +39,14 @@ public class MADmusicPlayer : MonoBehaviour
     {
         AudioSource source = GetComponent<AudioSource>();
         float startVolume = source.volume;
+        fading = true;
         for (float t = 0; t < fadeTime; t += Time.deltaTime)
         {
             source.volume = startVolume * (1f - t / fadeTime);
             yield return null;
         }
         source.clip = clips[clip];
+        fading = false;
         source.volume = Saver.instance.GetVolume();
         source.Play();
         currentClip = clip;

@@ -27,8 +27,6 @@ public class MenuSoundPlayer : MonoBehaviour
 
     private void PlayClip(AudioClip clip)
     {
-        AudioSource source = GetComponent<AudioSource>();
-        source.clip = clip;
-        source.Play();
+        GetComponent<AudioSource>().PlayOneShot(clip);
     }
 }

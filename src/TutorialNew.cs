@@ -1,6 +1,6 @@
 /*
- * The tutorial level's panels. JumpToPathSelection fades out the tutorial panel on show and fades
- * in the path-selection panel.
+ * The tutorial level's panels. The first panel fades in as the level starts; JumpToPathSelection
+ * fades out the tutorial panel on show and fades in the path-selection panel.
  */
 using UnityEngine;
 
@@ -13,6 +13,11 @@ public class TutorialNew : MonoBehaviour
     private void Awake()
     {
         instance = this;
+    }
+
+    private void Start()
+    {
+        tutorialPanels[0].FadeIn();
     }
 
     public void JumpToPathSelection()

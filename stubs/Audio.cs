@@ -1,5 +1,5 @@
 // Stand-in for the engine's audio: nothing is heard; a source counts as playing while its clip's
-// length runs.
+// length runs, or the longest clip that PlayOneShot started.
 namespace UnityEngine
 {
     public class AudioClip : Object
@@ -22,6 +22,12 @@ namespace UnityEngine
         public void Play()
         {
             endsAt = Time.realtimeSinceStartup + (clip ? clip.length : 0);
+        }
+
+        /// <summary>Plays the clip beside whatever plays already; clip is left as it is.</summary>
+        public void PlayOneShot(AudioClip oneShot)
+        {
+            endsAt = System.Math.Max(endsAt, Time.realtimeSinceStartup + (oneShot ? oneShot.length : 0));
         }
     }
 }

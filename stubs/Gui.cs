@@ -35,11 +35,11 @@ namespace UnityEngine
     {
         public static GUISkin skin;
 
-        /// <summary>The text with this frame's typed keys applied (backspace removes a character),
-        /// cut to maxLength characters.</summary>
+        /// <summary>The text with this frame's typed keys applied (backspace removes a character,
+        /// a line break is dropped: the field is one line), cut to maxLength characters.</summary>
         public static string TextField(Rect position, string text, int maxLength)
         {
-            foreach (char c in Input.inputString)
+            foreach (char c in Input.inputString.Replace("\n", "").Replace("\r", ""))
                 text = c == '\b' ? text.Substring(0, System.Math.Max(0, text.Length - 1)) : text + c;
             return text.Length > maxLength ? text.Substring(0, maxLength) : text;
         }

@@ -66,13 +66,14 @@ public class LevelSelectTests : GameTest
         Assert.Equal(Color.blue, Tint(0));
         Tap(OnScreen(hexes[1]));
         Assert.False(hexes[1].IsSelected);
-        Assert.Same(sounds.unavailableClip, sounds.GetComponent<AudioSource>().clip);
+        Assert.True(sounds.GetComponent<AudioSource>().isPlaying);
     }
 
     [Fact]
     public void A_touch_selects_an_open_hex_and_a_second_plays_its_level()
     {
         BuildLevelSelect(1);
+        sounds.selectClip = new AudioClip { length = 3 };
         Tap(OnScreen(hexes[1]));
         Tap(OnScreen(hexes[2]));
         Assert.False(hexes[1].IsSelected);
@@ -80,6 +81,7 @@ public class LevelSelectTests : GameTest
         Assert.Equal("YOU ARE NOT ALONE!", hexes[2].line1.text);
         Run(0.5f);
         Assert.True(hexes[2].glow.active);
+        Assert.True(sounds.GetComponent<AudioSource>().isPlaying);
         Assert.InRange(hexes[2].biggerHex.localScale.x, 0.3f, 0.5f);
         Tap(OnScreen(hexes[2]));
         Run(1);

@@ -40,9 +40,24 @@ public class LevelTests : GameTest
     }
 
     [Fact]
+    public void A_link_button_hands_its_address_to_the_url_handler()
+    {
+        string stubs = System.IO.Path.GetFullPath("../../../../stubs");
+        System.Environment.SetEnvironmentVariable("PATH", stubs + ":" + System.Environment.GetEnvironmentVariable("PATH"));
+        System.IO.File.Delete("opened-urls.txt");
+        MakeButton<OpenUrlButton>().url = "example.org/genes";
+        Tap(new Vector2(10, 10));
+        for (int tries = 0; tries < 50 && !System.IO.File.Exists("opened-urls.txt"); tries++)
+        {
+            System.Threading.Thread.Sleep(100);
+        }
+        Assert.Equal("http://example.org/genes\n", System.IO.File.ReadAllText("opened-urls.txt"));
+    }
+
+    [Fact]
     public void The_pause_button_hides_itself_in_the_tutorial()
     {
-        Make<TutorialNew>("Tutorial");
+        Make<TutorialNew>("Tutorial").tutorialPanels = new[] { MakePanel("Lesson") };
         Assert.False(MakeButton<PauseButton>().gameObject.active);
     }
 
@@ -99,9 +114,14 @@ public class LevelTests : GameTest
         tutorial.pathSelectionPanel = MakePanel("Paths");
         tutorial.pathSelectionPanel.gameObject.active = false;
         MakeButton<KnowButton>();
-        Tap(new Vector2(10, 10));
         Run(1.1f);
-        Assert.False(tutorial.tutorialPanels[0].gameObject.active);
+        GUITexture lesson = tutorial.tutorialPanels[0].guiTextures[0];
+        Assert.Equal(0.5f, lesson.color.a);
+        Tap(new Vector2(10, 10));
+        Run(0.5f);
+        Assert.InRange(lesson.color.a, 0.1f, 0.4f);
+        Run(0.6f);
+        Assert.False(lesson.gameObject.active);
         Assert.True(tutorial.pathSelectionPanel.gameObject.active);
         Assert.Equal(0.5f, tutorial.pathSelectionPanel.guiTextures[0].color.a);
         Assert.Equal(1f, tutorial.pathSelectionPanel.guiTexts[0].material.color.a);

@@ -76,12 +76,15 @@ public class SettingsTests : GameTest
         Saver saver = Make<Saver>("Saver");
         saver.SetVolume(0.5f);
         Make<AudioSource>("GUIAudioSource");
+        AudioSource music = Make<MADmusicPlayer>("Music").GetComponent<AudioSource>();
         VolumeAdjusterSlider slider = MakeBar<VolumeAdjusterSlider>();
         slider.musicType = MusicType.Music;
         Host.Frame(Frame);
         Assert.Equal(90, slider.scrollBarThumb.pixelInset.y);
         Drag(100, 55);
         Assert.Equal(0.25f, saver.GetVolume());
+        Host.Frame(Frame);
+        Assert.Equal(0.25f, music.volume);
         Drag(100, 300);
         Assert.Equal(1f, saver.GetVolume());
         Assert.Equal(0.9f, slider.Volume);

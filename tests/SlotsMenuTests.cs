@@ -48,7 +48,9 @@ public class SlotsMenuTests : GameTest
         Assert.False(slot.namePopup.active);
         Tap(OnScreen(slot));
         Assert.True(slot.namePopup.active);
-        Input.inputString = "\b\b\b\b\bAnn";
+        Tap(OnScreen(GameObject.Find("Slot2").transform));
+        Assert.True(slot.glow.active);
+        Input.inputString = "\b\b\b\b\bAnn\r\n";
         Host.Frame(Frame);
         Tap(Centre(save.guiTexture));
         Assert.False(slot.namePopup.active);
