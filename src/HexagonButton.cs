@@ -170,7 +170,7 @@ public class HexagonButton : MonoBehaviour
                     foreach (var minihex in miniHexRoots)
                         minihex.transform.localScale = miniSlerp;
                     color.a = biggerHex.localScale.x;
-                    if (color.a <= 0)
+                    if (biggerHex.localScale == Vector3.zero)
                     {
                         color.a = 0f;
                     }
@@ -235,11 +235,10 @@ public class HexagonButton : MonoBehaviour
             _selected = true;
             currentHex = true;
             renderers[0].material.mainTexture = buttonTexture;
-            // Sibling tiles are deselected and taken out of the animation loop, so only this tile
-            // keeps animating.
+            // Sibling tiles are deselected, so a tile selected before shrinks back.
             foreach (var otherButton in otherButtons)
             {
-                otherButton.uncurrent();
+                otherButton.UnSelect();
             }
         }
         else

@@ -26,7 +26,7 @@ public class MyAlpha : MonoBehaviour {
 			{
 				
 				
-				float lerp = Mathf.PingPong(Time.time, duration);
+				float lerp = Mathf.PingPong(Time.time, duration) / duration;
 	        	msh.material.SetColor("_TintColor", Color.Lerp(colorEnd, colorStart, lerp));
 			}
 			
@@ -34,7 +34,7 @@ public class MyAlpha : MonoBehaviour {
 			{
 				
 				
-				float lerp = Mathf.PingPong(Time.time, duration);
+				float lerp = Mathf.PingPong(Time.time, duration) / duration;
 	        	msh.material.SetColor("_TintColor", Color.Lerp(colorStart, colorEnd, lerp));
 			}
 			

@@ -38,7 +38,7 @@ public class OpenUrlButton : ContinousButton
 
     private IEnumerator openWWW()
 	{
-        System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("http://" + url) { UseShellExecute = true });
+        Application.OpenURL("http://" + url);
         Application.Quit();
 		yield return null;
 	}

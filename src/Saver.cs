@@ -11,9 +11,9 @@ public class Saver : MonoBehaviour {
 	
 	void Awake ()
 	{
-		// Awake always overwrites instance, so a later copy replaces the earlier one before
-		// Start's duplicate check runs.
-		instance=this;
+		// A later copy leaves instance to the first one, so Start's duplicate check removes it.
+		if(instance == null)
+			instance=this;
 	}
 	
 	// Use this for initialization

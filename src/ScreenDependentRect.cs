@@ -60,17 +60,16 @@ public class ScreenDependentRect : MonoBehaviour {
 		{
 			case TextureAligment.upperLeft:
 				rect.x = 0;
-				// GUI rects count y from the top, so this value puts upper alignments near the
-				// bottom of the screen.
-				rect.y = Screen.height-texture.rect.height;
+				// GUI rects count y from the top.
+				rect.y = 0;
 				break;
 			case TextureAligment.upperRight:
 				rect.x = Screen.width - texture.rect.width;
-				rect.y = Screen.height-texture.rect.height;
+				rect.y = 0;
 				break;
 			case TextureAligment.upperCenter:
 				rect.x = Screen.width*0.5f - texture.rect.width*0.5f;
-				rect.y = Screen.height-texture.rect.height;
+				rect.y = 0;
 				break;
 			
 			case TextureAligment.middleLeft:
@@ -87,15 +86,15 @@ public class ScreenDependentRect : MonoBehaviour {
 				break;
 			
 			case TextureAligment.lowerLeft:
-				rect.y = 0;
+				rect.y = Screen.height-texture.rect.height;
 				rect.x = 0;
 				break;
 			case TextureAligment.lowerRight:
-				rect.y = 0;
+				rect.y = Screen.height-texture.rect.height;
 				rect.x = Screen.width - texture.rect.width;
 				break;
 			case TextureAligment.lowerCenter:
-				rect.y = 0;
+				rect.y = Screen.height-texture.rect.height;
 				rect.x = Screen.width*0.5f - texture.rect.width*0.5f;
 				break;
 		}

@@ -22,6 +22,7 @@ public class TutorialFade : MonoBehaviour
 	{
 		gameObject.SetActiveRecursively(true);
 		fadingIn = true; 
+		fadingOut = false;
 	}
 	
 	public void FadeOut()

@@ -152,6 +152,12 @@ namespace UnityEngine
                     Object.Destroy(go);
         }
 
+        /// <summary>Hands the address to the desktop's URL handler.</summary>
+        public static void OpenURL(string url)
+        {
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(url) { UseShellExecute = true });
+        }
+
         /// <summary>Saves PlayerPrefs, as the engine does on quitting.</summary>
         public static void Quit()
         {

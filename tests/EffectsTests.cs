@@ -73,6 +73,11 @@ public class EffectsTests : GameTest
         Run(1.1f);
         Assert.Equal(0.5f, material.GetColor("_TintColor").a);
         fade.FadeOut();
+        Run(0.5f);
+        fade.FadeIn();
+        Run(2);
+        Assert.True(fade.gameObject.active);
+        fade.FadeOut();
         Run(1.1f);
         Assert.False(fade.gameObject.active);
         Assert.Equal(0f, material.GetColor("_TintColor").a);

@@ -8,7 +8,7 @@ public class LayoutTests : GameTest
     {
         TextField field = Make<TextField>("Field");
         field.rect = new Rect(10, 10, 200, 100);
-        Make<ScreenDependentRect>("Layout", null, layout =>
+        ScreenDependentRect rect = Make<ScreenDependentRect>("Layout", null, layout =>
         {
             layout.texture = field;
             layout._textureAligment = TextureAligment.middleCenter;
@@ -16,6 +16,10 @@ public class LayoutTests : GameTest
             layout.pixelOffset = new Vector2(5, 0);
         });
         Assert.Equal(new Rect(355, 250, 100, 100), field.rect);
+        rect._textureAligment = TextureAligment.lowerCenter;
+        rect.realtime = true;
+        Host.Frame(Frame);
+        Assert.Equal(new Rect(355, 500, 100, 100), field.rect);
     }
 
     [Fact]

@@ -83,6 +83,8 @@ public class LevelSelectTests : GameTest
         Assert.True(hexes[2].glow.active);
         Assert.True(sounds.GetComponent<AudioSource>().isPlaying);
         Assert.InRange(hexes[2].biggerHex.localScale.x, 0.3f, 0.5f);
+        Run(1.5f);
+        Assert.False(hexes[1].glow.active);
         Tap(OnScreen(hexes[2]));
         Run(1);
         Assert.Equal("LOADER", Application.loadedLevelName);

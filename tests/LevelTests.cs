@@ -125,6 +125,11 @@ public class LevelTests : GameTest
         Assert.True(tutorial.pathSelectionPanel.gameObject.active);
         Assert.Equal(0.5f, tutorial.pathSelectionPanel.guiTextures[0].color.a);
         Assert.Equal(1f, tutorial.pathSelectionPanel.guiTexts[0].material.color.a);
+        tutorial.pathSelectionPanel.FadeOut();
+        Run(0.5f);
+        tutorial.pathSelectionPanel.FadeIn();
+        Run(2);
+        Assert.True(tutorial.pathSelectionPanel.gameObject.active);
     }
 
     [Fact]

@@ -20,6 +20,18 @@ public class SaverTests : GameTest
     }
 
     [Fact]
+    public void A_level_that_holds_a_Saver_again_keeps_the_first_one()
+    {
+        Saver saver = Make<Saver>("Saver");
+        Host.Frame(Frame);
+        Application.LoadLevel("Preloader");
+        Make<Saver>("Saver");
+        Host.Frame(Frame);
+        Assert.Same(saver, Saver.instance);
+        Assert.Single(Saver.FindObjectsOfType(typeof(Saver)));
+    }
+
+    [Fact]
     public void A_new_start_reads_the_defaults()
     {
         Saver saver = Make<Saver>("Saver");
