@@ -13,13 +13,13 @@ public class AnimateUV : MonoBehaviour
     private void Update()
     {
         // Frame index wraps over all tiles; e.g. 2x1 at 10 fps alternates tiles every 0.1s.
-        int num = ((int)(Time.time * framesPerSecond)) % (this.uvAnimationTileX * this.uvAnimationTileY);
-        Vector2 vector = new Vector2(1f / this.uvAnimationTileX, 1f / this.uvAnimationTileY);
-        int num2 = num % this.uvAnimationTileX;
-        int num3 = num / this.uvAnimationTileX;
+        int index = ((int)(Time.time * framesPerSecond)) % (this.uvAnimationTileX * this.uvAnimationTileY);
+        Vector2 size = new Vector2(1f / this.uvAnimationTileX, 1f / this.uvAnimationTileY);
+        int column = index % this.uvAnimationTileX;
+        int row = index / this.uvAnimationTileX;
         // Rows count from the top, as UV v grows upward.
-        Vector2 offset = new Vector2(num2 * vector.x, (1f - vector.y) - (num3 * vector.y));
+        Vector2 offset = new Vector2(column * size.x, (1f - size.y) - (row * size.y));
         base.renderer.sharedMaterial.SetTextureOffset("_MainTex", offset);
-        base.renderer.sharedMaterial.SetTextureScale("_MainTex", vector);
+        base.renderer.sharedMaterial.SetTextureScale("_MainTex", size);
     }
 }

@@ -22,7 +22,7 @@ public class BigFlash : MonoBehaviour
     public void DoFlash()
     {
         // Ignored while a flash is already running, so calls cannot restart it midway.
-        if (!((this.fadeInB || this.fadedB) || this.fadeOutB))
+        if (!(this.fadeInB || this.fadedB || this.fadeOutB))
         {
             this.ourGuiTexture.enabled = true;
             this.fadeInB = true;
@@ -72,9 +72,9 @@ public class BigFlash : MonoBehaviour
             {
                 this.faded = 1f;
             }
-            Color color2 = this.ourGuiTexture.color;
-            color2.a = 0.5f;
-            this.ourGuiTexture.color = color2;
+            Color color = this.ourGuiTexture.color;
+            color.a = 0.5f;
+            this.ourGuiTexture.color = color;
             if (this.faded >= 1f)
             {
                 this.faded = 0f;
@@ -89,9 +89,9 @@ public class BigFlash : MonoBehaviour
             {
                 this.fadeOut = 1f;
             }
-            Color color3 = this.ourGuiTexture.color;
-            color3.a = (1f - this.fadeOut) * 0.5f;
-            this.ourGuiTexture.color = color3;
+            Color color = this.ourGuiTexture.color;
+            color.a = (1f - this.fadeOut) * 0.5f;
+            this.ourGuiTexture.color = color;
             if (this.fadeOut >= 1f)
             {
                 this.fadeOut = 0f;
