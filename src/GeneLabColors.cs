@@ -10,12 +10,11 @@ public class GeneLabColors : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		Saver S = Saver.instance;
-		string gene = S.GetGene();
+		string gene = Saver.instance.GetGene();
 		
-		int red = 0;
-		int green = 0;
-		int blue = 0;
+		int redCount = 0;
+		int greenCount = 0;
+		int blueCount = 0;
 		
 		renderers = GetComponentsInChildren<MeshRenderer>();
 		for(int i=0; i< ( gene.Length>100 ? 100 : gene.Length); i++ )
@@ -23,15 +22,15 @@ public class GeneLabColors : MonoBehaviour {
 			switch (gene[i]) {
 			case 'r':
 				renderers[i].material.SetColor("_Color", this.red);
-				red++;
+				redCount++;
 				break;
 			case 'g':
 				renderers[i].material.SetColor("_Color", this.green);
-				green++;
+				greenCount++;
 				break;
 			case 'b':
 				renderers[i].material.SetColor("_Color", this.blue);
-				blue++;
+				blueCount++;
 				break;
 			default:
 				renderers[i].material.SetColor("_Color", Color.yellow);
@@ -39,15 +38,15 @@ public class GeneLabColors : MonoBehaviour {
 			}
 			if((i+1)%5==0 )
 			{
-				if(red>green && red>blue)
+				if(redCount>greenCount && redCount>blueCount)
 				{
 					bg.SetBigBallColor((i+1) / 5, this.red);					
 				}
-				else if(green>blue && green>red)
+				else if(greenCount>blueCount && greenCount>redCount)
 				{
 					bg.SetBigBallColor((i+1) / 5, this.green);					
 				}
-				else if(blue>red && blue>green)
+				else if(blueCount>redCount && blueCount>greenCount)
 				{
 					bg.SetBigBallColor((i+1) / 5, this.blue);					
 				}
@@ -55,9 +54,9 @@ public class GeneLabColors : MonoBehaviour {
 				{
 					bg.SetBigBallColor((i+1) / 5, this.blue);					
 				}
-				red=0;
-				green=0;
-				blue=0;
+				redCount=0;
+				greenCount=0;
+				blueCount=0;
 			}
 		}
 	}
