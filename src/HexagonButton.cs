@@ -117,11 +117,11 @@ public class HexagonButton : MonoBehaviour
                 // roughly 0.058 on the first frame and alpha, at twice the scale, about 0.117.
                 if (biggerHex.localScale != Vector3.one * .5f || color.a < 1)
                 {
-                    var slerp = Vector3.Lerp(biggerHex.localScale, Vector3.one * .5f, Time.deltaTime * 7);
-                    biggerHex.localScale = slerp;
-                    var miniSlerp = Vector3.Lerp(miniHexRoots[0].transform.localScale, new Vector3(.4f, .4f, .4f), Time.deltaTime * 4);
+                    var scale = Vector3.Lerp(biggerHex.localScale, Vector3.one * .5f, Time.deltaTime * 7);
+                    biggerHex.localScale = scale;
+                    var miniScale = Vector3.Lerp(miniHexRoots[0].transform.localScale, new Vector3(.4f, .4f, .4f), Time.deltaTime * 4);
                     foreach (var minihex in miniHexRoots)
-                        minihex.transform.localScale = miniSlerp;
+                        minihex.transform.localScale = miniScale;
                     // Alpha is twice the scale, so it reaches 1 when the hex reaches its 0.5
                     // target, and it is clamped at 1.
                     color.a = biggerHex.localScale.x * 2;
@@ -163,12 +163,12 @@ public class HexagonButton : MonoBehaviour
                 // first frame at 60 fps.
                 if (biggerHex.localScale != Vector3.zero || color.a > 0)
                 {
-                    var slerp = Vector3.Lerp(biggerHex.localScale, Vector3.zero, Time.deltaTime * 7);
-                    biggerHex.localScale = slerp;
-                    var miniSlerp = Vector3.Lerp(miniHexRoots[0].transform.localScale, Vector3.one, Time.deltaTime * 4);
+                    var scale = Vector3.Lerp(biggerHex.localScale, Vector3.zero, Time.deltaTime * 7);
+                    biggerHex.localScale = scale;
+                    var miniScale = Vector3.Lerp(miniHexRoots[0].transform.localScale, Vector3.one, Time.deltaTime * 4);
 
                     foreach (var minihex in miniHexRoots)
-                        minihex.transform.localScale = miniSlerp;
+                        minihex.transform.localScale = miniScale;
                     color.a = biggerHex.localScale.x;
                     if (biggerHex.localScale == Vector3.zero)
                     {
