@@ -18,15 +18,15 @@ public class ScreenDependentTexture : MonoBehaviour {
 	
 	public Vector2 textureSizeMultiplier = Vector2.one;
 	
-	private GUITexture textField;
+	private GUITexture texture;
 	private bool rectExecuted;
 	private Rect basicRect;
 	
 	void Awake()
 	{
-		textField = gameObject.GetComponent<GUITexture>();
+		texture = gameObject.GetComponent<GUITexture>();
 		// Original inset kept so realtime rescaling does not compound.
-		basicRect = textField.pixelInset;
+		basicRect = texture.pixelInset;
 		ExecuteRectMod();
 	}
 	
@@ -45,8 +45,8 @@ public class ScreenDependentTexture : MonoBehaviour {
 		if(textureSizeMultiplier.x != 1 || textureSizeMultiplier.y != 1 || realtime)
 		{
 			Rect _rect=new Rect();
-			_rect.x=textField.pixelInset.x;
-			_rect.y=textField.pixelInset.y;
+			_rect.x=texture.pixelInset.x;
+			_rect.y=texture.pixelInset.y;
 			_rect.width = basicRect.width * textureSizeMultiplier.x;
 			_rect.height = basicRect.height * textureSizeMultiplier.y;
 			// Help background also scales with screen size; e.g. on 800x600 width is multiplied by
@@ -55,7 +55,7 @@ public class ScreenDependentTexture : MonoBehaviour {
 				_rect.width*=Screen.width*0.001f;
 				_rect.height*=Screen.height*0.0015f;
 			}
-			textField.pixelInset = _rect;
+			texture.pixelInset = _rect;
 		}
 
 		//------------------------------
@@ -63,8 +63,8 @@ public class ScreenDependentTexture : MonoBehaviour {
 		Rect rect = new Rect();
 	
 
-		rect.width = textField.pixelInset.width;
-		rect.height = textField.pixelInset.height;
+		rect.width = texture.pixelInset.width;
+		rect.height = texture.pixelInset.height;
 		
 		// The store button keeps its designed position; alignment is skipped for it.
 		if(!isItunesButton)
@@ -73,28 +73,28 @@ public class ScreenDependentTexture : MonoBehaviour {
 			{
 				case TextureAligment.upperLeft:
 					rect.x = 0;
-					rect.y = Screen.height-textField.pixelInset.height;
+					rect.y = Screen.height-texture.pixelInset.height;
 					break;
 				case TextureAligment.upperRight:
-					rect.x = Screen.width - textField.pixelInset.width;
-					rect.y = Screen.height-textField.pixelInset.height;
+					rect.x = Screen.width - texture.pixelInset.width;
+					rect.y = Screen.height-texture.pixelInset.height;
 					break;
 				case TextureAligment.upperCenter:
-					rect.x = Screen.width*0.5f - textField.pixelInset.width*0.5f;
-					rect.y = Screen.height-textField.pixelInset.height;
+					rect.x = Screen.width*0.5f - texture.pixelInset.width*0.5f;
+					rect.y = Screen.height-texture.pixelInset.height;
 					break;
 				
 				case TextureAligment.middleLeft:
 					rect.x = 0;
-					rect.y = Screen.height*0.5f - textField.pixelInset.height*0.5f;
+					rect.y = Screen.height*0.5f - texture.pixelInset.height*0.5f;
 					break;
 				case TextureAligment.middleRight:
-					rect.x = Screen.width - textField.pixelInset.width;
-					rect.y = Screen.height*0.5f - textField.pixelInset.height*0.5f;
+					rect.x = Screen.width - texture.pixelInset.width;
+					rect.y = Screen.height*0.5f - texture.pixelInset.height*0.5f;
 					break;
 				case TextureAligment.middleCenter:
-					rect.x = Screen.width*0.5f - textField.pixelInset.width*0.5f;
-					rect.y = Screen.height*0.5f - textField.pixelInset.height*0.5f;
+					rect.x = Screen.width*0.5f - texture.pixelInset.width*0.5f;
+					rect.y = Screen.height*0.5f - texture.pixelInset.height*0.5f;
 					break;
 					
 				case TextureAligment.lowerLeft:
@@ -103,11 +103,11 @@ public class ScreenDependentTexture : MonoBehaviour {
 					break;
 				case TextureAligment.lowerRight:
 					rect.y = 0;
-					rect.x = Screen.width - textField.pixelInset.width;
+					rect.x = Screen.width - texture.pixelInset.width;
 					break;
 				case TextureAligment.lowerCenter:
 					rect.y = 0;
-					rect.x = Screen.width*0.5f - textField.pixelInset.width*0.5f;
+					rect.x = Screen.width*0.5f - texture.pixelInset.width*0.5f;
 					break;
 			}
 		}
@@ -126,15 +126,15 @@ public class ScreenDependentTexture : MonoBehaviour {
 		
 		if(!isItunesButton)
 		{
-			textField.pixelInset = rect;
+			texture.pixelInset = rect;
 		}
 		else
 		{
 			// Only size is applied, so the existing x and y stay as set in the scene.
-			Rect iRect=textField.pixelInset;
+			Rect iRect=texture.pixelInset;
 			iRect.width=rect.width;
 			iRect.height=rect.height;
-			textField.pixelInset=iRect;
+			texture.pixelInset=iRect;
 		}
 		
 		rectExecuted = true;
