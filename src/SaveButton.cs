@@ -11,14 +11,14 @@ public class SaveButton : ContinousButton {
 	
 	private Saver _saver;
 
-    private PopUpNameCommponent pupN;
+    private PopUpNameCommponent popUpName;
 
     private GameObject parent;
 	// Use this for initialization
 	public override void Start () 
 	{
         parent = transform.parent.gameObject;
-        pupN = parent.GetComponent<PopUpNameCommponent>();
+        popUpName = parent.GetComponent<PopUpNameCommponent>();
 		_saver = Saver.instance;
 		base.Start();
 	}
@@ -44,9 +44,9 @@ public class SaveButton : ContinousButton {
         {
             Character.instance.Reset();
         }
-		_saver.SetName(textField.textValue, pupN.slotButton.slotName);
+		_saver.SetName(textField.textValue, popUpName.slotButton.slotName);
 		Head.instance.newGame = true;
-		pupN.slotButton.SetAsNonEmpty();
+		popUpName.slotButton.SetAsNonEmpty();
         parent.SetActiveRecursively(false);
 	}
 }

@@ -5,17 +5,17 @@ public class ShowCountOnPause : MonoBehaviour {
 	public GUIText Red;
 	public GUIText Blue;
 	public GUIText Green;
-	LevelSpecieCounter lsp;
+	LevelSpecieCounter counter;
 	// Use this for initialization
 	void Start () {
-		lsp = LevelSpecieCounter.instance;	
+		counter = LevelSpecieCounter.instance;	
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		// Negative counts show as 0; the totals show unclamped.
-		Red.text = (lsp.red > 0 ? lsp.red : 0) +"/"+ lsp.all_red;
-		Green.text = (lsp.green > 0 ? lsp.green : 0) +"/"+ lsp.all_green;
-		Blue.text = (lsp.blue > 0 ? lsp.blue : 0) +"/"+ lsp.all_blue;
+		Red.text = (counter.red > 0 ? counter.red : 0) +"/"+ counter.all_red;
+		Green.text = (counter.green > 0 ? counter.green : 0) +"/"+ counter.all_green;
+		Blue.text = (counter.blue > 0 ? counter.blue : 0) +"/"+ counter.all_blue;
 	}
 }
