@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class MyAlpha : MonoBehaviour {
 	
-	private MeshRenderer[] mshRenderer;
+	private MeshRenderer[] meshRenderers;
 	
 	public Color colorStart = Color.black;
 	public Color colorEnd = Color.white;
@@ -13,21 +13,21 @@ public class MyAlpha : MonoBehaviour {
 	
 	
 	void Start() {
-		mshRenderer = GetComponentsInChildren<MeshRenderer>();
+		meshRenderers = GetComponentsInChildren<MeshRenderer>();
 		
 		myTransparent = new Color(0,0,0,0);
 	}
 	
 	void Update() {
 		
-		foreach(MeshRenderer msh in mshRenderer)
+		foreach(MeshRenderer meshRenderer in meshRenderers)
 		{	
 			if( Mathf.PingPong(Time.time, duration) < duration )
 			{
 				
 				
 				float lerp = Mathf.PingPong(Time.time, duration) / duration;
-	        	msh.material.SetColor("_TintColor", Color.Lerp(colorEnd, colorStart, lerp));
+	        	meshRenderer.material.SetColor("_TintColor", Color.Lerp(colorEnd, colorStart, lerp));
 			}
 			
 			if( Mathf.PingPong(Time.time, duration) > duration )
@@ -35,13 +35,13 @@ public class MyAlpha : MonoBehaviour {
 				
 				
 				float lerp = Mathf.PingPong(Time.time, duration) / duration;
-	        	msh.material.SetColor("_TintColor", Color.Lerp(colorStart, colorEnd, lerp));
+	        	meshRenderer.material.SetColor("_TintColor", Color.Lerp(colorStart, colorEnd, lerp));
 			}
 			
 			//transparent
 			if( Mathf.PingPong(Time.time, duration) >= duration*2 )
 			{
-				msh.material.SetColor("_TintColor", myTransparent);
+				meshRenderer.material.SetColor("_TintColor", myTransparent);
 			}
 				
 		}
