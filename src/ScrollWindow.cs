@@ -5,14 +5,14 @@ using UnityEngine;
 /// </summary>
 public class ScrollWindow : MonoBehaviour {
 	GUITexture[] children; // przemierzam wszystkie dzieci - wszystkie GUITexture jakie uda się znaleść
-	GUIText[] children2;
+	GUIText[] textChildren;
 	int currentShift;
 	public int maxShift=100; //maksymalne przesunięcie
 	
 	void Start () {
 		// Children are gathered once; ones added later will not scroll.
 		children = GetComponentsInChildren<GUITexture>();
-		children2 = GetComponentsInChildren<GUIText>();
+		textChildren = GetComponentsInChildren<GUIText>();
 		currentShift = 0;
 	}
 	
@@ -23,7 +23,7 @@ public class ScrollWindow : MonoBehaviour {
 			child.pixelInset = rect;
 		}
 		
-		foreach(GUIText child in children2) { //przesunięcie tekstu
+		foreach(GUIText child in textChildren) { //przesunięcie tekstu
 			Vector2 v=child.pixelOffset;
 			v.y+=y;
 			child.pixelOffset=v;
