@@ -16,7 +16,7 @@ public class MyScale : MonoBehaviour {
 	public float speedY = 1.0f;
 	public float speedZ = 1.0f;
 	
-	public Vector3 scaleFactor = new Vector3(1.0f,1.0f,1.0f);
+	public Vector3 scaleFactor = Vector3.one;
 	
 	void Awake()
 	{
